@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -44,7 +43,7 @@ namespace psi4.Tests
 
         static double Number(Form form, string name) => Double.Parse(Box(form, name));
 
-        static void Check(Form form, string name, bool value) => ((CheckBox)form.Controls[name]).Checked = value;
+        static void Check(Form form, string name) => ((CheckBox)form.Controls[name]).Checked = true;
 
         static void Calculate(Form form) => ((Button)form.Controls["button1"]).PerformClick();
 
@@ -55,7 +54,7 @@ namespace psi4.Tests
             {
                 Assert.Equal(new[] { "1", "2", "3" }, ((ComboBox)form.Controls["comboBox1"]).Items.Cast<string>());
                 Assert.Equal("1", Box(form, "comboBox1"));
-                Check(form, "conventional", true);
+                Check(form, "conventional");
                 Calculate(form);
 
                 Assert.True(Number(form, "convHeat") > 0);
@@ -71,8 +70,8 @@ namespace psi4.Tests
         {
             using (var form = NewForm())
             {
-                Check(form, "conventional", true);
-                Check(form, "broken", true);
+                Check(form, "conventional");
+                Check(form, "broken");
                 Calculate(form);
 
                 Assert.True(Number(form, "brokenHeat") < Number(form, "convHeat"));
@@ -90,8 +89,8 @@ namespace psi4.Tests
             using (var form = NewForm())
             {
                 form.Controls["tbR"].Text = (0.1 * 5.678 / 2.3).ToString("R");
-                Check(form, "conventional", true);
-                Check(form, "broken", true);
+                Check(form, "conventional");
+                Check(form, "broken");
                 Calculate(form);
 
                 Assert.Equal(Box(form, "convHeat"), Box(form, "brokenHeat"));
@@ -117,7 +116,7 @@ namespace psi4.Tests
             using (var form = NewForm())
             {
                 form.Controls["slabT"].Text = "";
-                Check(form, "conventional", true);
+                Check(form, "conventional");
                 Assert.Throws<FormatException>(() => Calculate(form));
                 foreach (var name in ResultBoxes)
                     Assert.Equal("", Box(form, name));
