@@ -792,50 +792,57 @@ namespace psi4
         private void button1_Click(object sender, EventArgs e)
         {
            
-            if ((conventional.Checked || broken.Checked))
+            try
             {
-                // Conventional Analysis
-                if (conventional.Checked)
+                if ((conventional.Checked || broken.Checked))
                 {
+                    // Conventional Analysis
+                    if (conventional.Checked)
+                    {
 
-                    inclTB = false;
-                    analysis();
+                        inclTB = false;
+                        analysis();
 
-                    // Record results
-                    convHeat.Text = ((Qi + Qo) / 2).ToString(".#");
-                    convPSI.Text = psi.ToString("0.###");
-                    convR.Text = (1 / avgU * 5.678).ToString(".##");
+                        // Record results
+                        convHeat.Text = ((Qi + Qo) / 2).ToString(".#");
+                        convPSI.Text = psi.ToString("0.###");
+                        convR.Text = (1 / avgU * 5.678).ToString(".##");
 
-                    this.Invalidate();
-                }
+                        this.Invalidate();
+                    }
 
-                // Thermal bridging broken Analysis
-                if (broken.Checked)
+                    // Thermal bridging broken Analysis
+                    if (broken.Checked)
+                    {
+                        inclTB = true;
+                        analysis();
+
+                        // Record results
+                        brokenHeat.Text = ((Qi + Qo) / 2).ToString(".#");
+                        brokenPSI.Text = psi.ToString("0.###");
+                        brokenR.Text = (1 / avgU * 5.678).ToString(".##");
+
+                        this.Invalidate();
+                    }
+                } else
                 {
-                    inclTB = true;
-                    analysis();
-
-                    // Record results
-                    brokenHeat.Text = ((Qi + Qo) / 2).ToString(".#");
-                    brokenPSI.Text = psi.ToString("0.###");
-                    brokenR.Text = (1 / avgU * 5.678).ToString(".##");
-
-                    this.Invalidate();
+                    MessageBox.Show("Please check at least one analysis - 'Conventional' and/or 'Thermally Broken'");
                 }
-            } else
-            {
-                MessageBox.Show("Please check at least one analysis - 'Conventional' and/or 'Thermally Broken'");
-            }
 
          
-            // Calc percentage indexes
-            if (brokenHeat.Text.Length > 0 && convHeat.Text.Length > 0)
+                // Calc percentage indexes
+                if (brokenHeat.Text.Length > 0 && convHeat.Text.Length > 0)
+                {
+                    heatPc.Text = ((Double.Parse(convHeat.Text) / Double.Parse(brokenHeat.Text)) - 1).ToString("p");
+                    psiPc.Text = ((Double.Parse(convPSI.Text) / Double.Parse(brokenPSI.Text)) - 1).ToString("p");
+                    // The ratio is inverted compared with the two lines above, because a higher
+                    // R-value is the improvement.
+                    rPc.Text = (1 - (Double.Parse(convR.Text) / Double.Parse(brokenR.Text))).ToString("p");
+                }
+            }
+            catch (FormatException)
             {
-                heatPc.Text = ((Double.Parse(convHeat.Text) / Double.Parse(brokenHeat.Text)) - 1).ToString("p");
-                psiPc.Text = ((Double.Parse(convPSI.Text) / Double.Parse(brokenPSI.Text)) - 1).ToString("p");
-                // The ratio is inverted compared with the two lines above, because a higher
-                // R-value is the improvement.
-                rPc.Text = (1 - (Double.Parse(convR.Text) / Double.Parse(brokenR.Text))).ToString("p");
+                MessageBox.Show("Please enter a number in each input box");
             }
         }
 

@@ -111,15 +111,22 @@ namespace psi4.Tests
         }
 
         [Fact]
-        public void InputThatIsNotANumberThrows()
+        public void TextThatIsNotANumberShowsAMessage()
         {
             using (var form = NewForm())
             {
                 form.Controls["slabT"].Text = "";
                 Check(form, "conventional");
-                Assert.Throws<FormatException>(() => Calculate(form));
+                Assert.Equal(1, CloseDialogs(() => Calculate(form)));
                 foreach (var name in ResultBoxes)
                     Assert.Equal("", Box(form, name));
+
+                // Result boxes can be typed in, and the percentages parse them.
+                ((CheckBox)form.Controls["conventional"]).Checked = false;
+                form.Controls["convHeat"].Text = "x";
+                form.Controls["brokenHeat"].Text = "1";
+                Assert.Equal(2, CloseDialogs(() => Calculate(form)));
+                Assert.Equal("", Box(form, "heatPc"));
             }
         }
     }
