@@ -290,31 +290,31 @@ namespace psi4
             int NteELems = 4 * wallFh + 4 * gapFh;
 
             int[,] tline = new int[NteELems, 2]; // defining and initializing the line connectivity
-            double[] toe = new double[NteELems]; // film coefficient of each line
-            double[] ofsteel = new double[NteELems]; // ambient temperature of each line
+            double[] tfilm = new double[NteELems]; // film coefficient of each line
+            double[] tamb = new double[NteELems]; // ambient temperature of each line
 
             // slab surface line elements
             for (int i = 0; i < wallFh; i++)
             {
                 tline[i, 0] = yRupFwBR + i;
                 tline[i, 1] = yRupFwBR + i + 1;
-                toe[i] = hi;
-                ofsteel[i] = Tin;
+                tfilm[i] = hi;
+                tamb[i] = Tin;
 
                 tline[i + wallFh, 0] = xRBalBR + i;
                 tline[i + wallFh, 1] = xRBalBR + i + 1;
-                toe[i + wallFh] = hi;
-                ofsteel[i + wallFh] = Tin;
+                tfilm[i + wallFh] = hi;
+                tamb[i + wallFh] = Tin;
 
                 tline[i + (2 * wallFh), 0] = yRBalBL + i;
                 tline[i + (2 * wallFh), 1] = yRBalBL + 1 + i;
-                toe[i + (2 * wallFh)] = ho;
-                ofsteel[i + (2 * wallFh)] = Tout;
+                tfilm[i + (2 * wallFh)] = ho;
+                tamb[i + (2 * wallFh)] = Tout;
 
                 tline[i + (3 * wallFh), 0] = xRBalTL + i;
                 tline[i + (3 * wallFh), 1] = xRBalTL + 1 + i;
-                toe[i + (3 * wallFh)] = ho;
-                ofsteel[i + (3 * wallFh)] = Tout;
+                tfilm[i + (3 * wallFh)] = ho;
+                tamb[i + (3 * wallFh)] = Tout;
             }
 
             // wall surface line elements
@@ -324,45 +324,45 @@ namespace psi4
                 {
                     tline[i + (4 * wallFh), 0] = yRupFwBR;
                     tline[i + (4 * wallFh), 1] = xRCenTL;
-                    toe[i + (4 * wallFh)] = hi;
-                    ofsteel[i + (4 * wallFh)] = Tin;
+                    tfilm[i + (4 * wallFh)] = hi;
+                    tamb[i + (4 * wallFh)] = Tin;
 
                     tline[i + gapFh + (4 * wallFh), 0] = yRupFwBL;
                     tline[i + gapFh + (4 * wallFh), 1] = xRCenBL;
-                    toe[i + gapFh + (4 * wallFh)] = h;
-                    ofsteel[i + gapFh + (4 * wallFh)] = Tout;
+                    tfilm[i + gapFh + (4 * wallFh)] = h;
+                    tamb[i + gapFh + (4 * wallFh)] = Tout;
 
                     tline[i + (2 * gapFh) + (4 * wallFh), 0] = xRBalBR;
                     tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRcenBR;
-                    toe[i + (2 * gapFh) + (4 * wallFh)] = hi;
-                    ofsteel[i + (2 * gapFh) + (4 * wallFh)] = Tin;
+                    tfilm[i + (2 * gapFh) + (4 * wallFh)] = hi;
+                    tamb[i + (2 * gapFh) + (4 * wallFh)] = Tin;
 
                     tline[i + (3 * gapFh) + (4 * wallFh), 0] = xRBalBL;
                     tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRcenTL;
-                    toe[i + (3 * gapFh) + (4 * wallFh)] = h;
-                    ofsteel[i + (3 * gapFh) + (4 * wallFh)] = Tout;
+                    tfilm[i + (3 * gapFh) + (4 * wallFh)] = h;
+                    tamb[i + (3 * gapFh) + (4 * wallFh)] = Tout;
                 }
                 else
                 {
                     tline[i + (4 * wallFh), 0] = xRCenTL + ((i - 1) * (gapFw + 1));
                     tline[i + (4 * wallFh), 1] = xRCenTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
-                    toe[i + (4 * wallFh)] = hi;
-                    ofsteel[i + (4 * wallFh)] = Tin;
+                    tfilm[i + (4 * wallFh)] = hi;
+                    tamb[i + (4 * wallFh)] = Tin;
 
                     tline[i + gapFh + (4 * wallFh), 0] = xRCenBL + ((i - 1) * (gapFw + 1));
                     tline[i + gapFh + (4 * wallFh), 1] = xRCenBL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
-                    toe[i + gapFh + (4 * wallFh)] = h;
-                    ofsteel[i + gapFh + (4 * wallFh)] = Tout;
+                    tfilm[i + gapFh + (4 * wallFh)] = h;
+                    tamb[i + gapFh + (4 * wallFh)] = Tout;
 
                     tline[i + (2 * gapFh) + (4 * wallFh), 0] = xRcenBR + ((i - 1) * (gapFw + 1));
                     tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRcenBR + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
-                    toe[i + (2 * gapFh) + (4 * wallFh)] = hi;
-                    ofsteel[i + (2 * gapFh) + (4 * wallFh)] = Tin;
+                    tfilm[i + (2 * gapFh) + (4 * wallFh)] = hi;
+                    tamb[i + (2 * gapFh) + (4 * wallFh)] = Tin;
 
                     tline[i + (3 * gapFh) + (4 * wallFh), 0] = xRcenTL + ((i - 1) * (gapFw + 1));
                     tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRcenTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
-                    toe[i + (3 * gapFh) + (4 * wallFh)] = h;
-                    ofsteel[i + (3 * gapFh) + (4 * wallFh)] = Tout;
+                    tfilm[i + (3 * gapFh) + (4 * wallFh)] = h;
+                    tamb[i + (3 * gapFh) + (4 * wallFh)] = Tout;
                 }
             }
 
@@ -407,7 +407,7 @@ namespace psi4
                 }
             }
 
-            double[,] tcopianion = new double[2, 3];
+            double[,] tgrad = new double[2, 3];
 
             // defining elem of the global matrice
             for (int el = 0; el < NteTri; el++)
@@ -420,7 +420,7 @@ namespace psi4
                 // defining the area of the triangular element
                 double area, x21, x13, x32, y23, y31, y12, tareaVec;
                 // The names do not match the differences they hold. The trailing comments give the
-                // actual coordinates. tareaVec is twice the signed area, so the tcopianion rows
+                // actual coordinates. tareaVec is twice the signed area, so the tgrad rows
                 // are the shape-function gradients d/dx and d/dy.
                 x21 = tNode[xo, 0] - tNode[xn, 0]; // x3 - x2
                 x13 = tNode[xm, 0] - tNode[xo, 0]; // x1 - x3
@@ -430,12 +430,12 @@ namespace psi4
                 y12 = tNode[xm, 1] - tNode[xn, 1]; // y1 - y2
                 tareaVec = x13 * y23 - x21 * y31;
                 area = 0.5 * Math.Abs(tareaVec);
-                tcopianion[0, 0] = y23 / tareaVec;
-                tcopianion[0, 1] = y31 / tareaVec;
-                tcopianion[0, 2] = y12 / tareaVec;
-                tcopianion[1, 0] = x21 / tareaVec;
-                tcopianion[1, 1] = x13 / tareaVec;
-                tcopianion[1, 2] = x32 / tareaVec;
+                tgrad[0, 0] = y23 / tareaVec;
+                tgrad[0, 1] = y31 / tareaVec;
+                tgrad[0, 2] = y12 / tareaVec;
+                tgrad[1, 0] = x21 / tareaVec;
+                tgrad[1, 1] = x13 / tareaVec;
+                tgrad[1, 2] = x32 / tareaVec;
 
                 // evaluating the element stiffness into the upper triangle
                 for (int j = 0; j < 3; j++)
@@ -448,7 +448,7 @@ namespace psi4
                             double sumtkc = 0.0; // summation matrix to define stiffness matrix
                             for (int i = 0; i < 2; i++)
                             {
-                                sumtkc = sumtkc + tcopianion[i, j] * tcopianion[i, k];
+                                sumtkc = sumtkc + tgrad[i, j] * tgrad[i, k];
                             }
                             tkGlob[j1, k1] = tkGlob[j1, k1] + (sumtkc * area * tcond[el]);
                         }
@@ -466,10 +466,10 @@ namespace psi4
                     rn = tline[i, 0];
                     rm = tline[i, 1];
                     double distmn = Math.Sqrt((tNode[rn, 0] - tNode[rm, 0]) * (tNode[rn, 0] - tNode[rm, 0]) + (tNode[rn, 1] - tNode[rm, 1]) * (tNode[rn, 1] - tNode[rm, 1]));
-                    loads[rn] = (loads[rn] + distmn * toe[i] * ofsteel[i] / 2E0);
-                    loads[rm] = (loads[rm] + distmn * toe[i] * ofsteel[i] / 2E0);
-                    tkGlob[rn, rn] = tkGlob[rn, rn] + (toe[i] * distmn / 3E0);
-                    tkGlob[rm, rm] = tkGlob[rm, rm] + (toe[i] * distmn / 3E0);
+                    loads[rn] = (loads[rn] + distmn * tfilm[i] * tamb[i] / 2E0);
+                    loads[rm] = (loads[rm] + distmn * tfilm[i] * tamb[i] / 2E0);
+                    tkGlob[rn, rn] = tkGlob[rn, rn] + (tfilm[i] * distmn / 3E0);
+                    tkGlob[rm, rm] = tkGlob[rm, rm] + (tfilm[i] * distmn / 3E0);
 
                     if (rn >= rm)
                     {
@@ -478,7 +478,7 @@ namespace psi4
                         rn = rm;
                         rm = ia;
                     }
-                    tkGlob[rn, rm] = tkGlob[rn, rm] + (toe[i] * distmn / 6E0);
+                    tkGlob[rn, rm] = tkGlob[rn, rm] + (tfilm[i] * distmn / 6E0);
                     i++;
                 }
             }
@@ -612,21 +612,21 @@ namespace psi4
                 double y23 = tNode[m, 1] - tNode[o, 1];
                 double y31 = tNode[o, 1] - tNode[n, 1];
                 double y12 = tNode[n, 1] - tNode[m, 1];
-                double kEffective2 = x13 * y23 - x21 * y31;
+                double tareaVec = x13 * y23 - x21 * y31;
 
-                tcopianion[0, 0] = y23 / kEffective2;
-                tcopianion[0, 1] = y31 / kEffective2;
-                tcopianion[0, 2] = y12 / kEffective2;
-                tcopianion[1, 0] = x21 / kEffective2;
-                tcopianion[1, 1] = x13 / kEffective2;
-                tcopianion[1, 2] = x32 / kEffective2;
+                tgrad[0, 0] = y23 / tareaVec;
+                tgrad[0, 1] = y31 / tareaVec;
+                tgrad[0, 2] = y12 / tareaVec;
+                tgrad[1, 0] = x21 / tareaVec;
+                tgrad[1, 1] = x13 / tareaVec;
+                tgrad[1, 2] = x32 / tareaVec;
 
                 double fta = 0E0;
-                fta = tcopianion[0, 0] * tTemp[n] + tcopianion[0, 1] * tTemp[m] + tcopianion[0, 2] * tTemp[o];
+                fta = tgrad[0, 0] * tTemp[n] + tgrad[0, 1] * tTemp[m] + tgrad[0, 2] * tTemp[o];
                 fta = -fta * tcond[ni];
 
                 double fst = 0E0;
-                fst = tcopianion[1, 0] * tTemp[n] + tcopianion[1, 1] * tTemp[m] + tcopianion[1, 2] * tTemp[o];
+                fst = tgrad[1, 0] * tTemp[n] + tgrad[1, 1] * tTemp[m] + tgrad[1, 2] * tTemp[o];
                 fst = -fst * tcond[ni];
 
                 theatFlux[ni, 0] = fta; // flux x
