@@ -636,138 +636,138 @@ namespace psi4
             }
 
             // Slab surface heat fluxes
-            double wheatFluxij = 0E0;
+            double qSlabTopIn = 0E0;
             for (int i = 0; i < wallFh; i++)
             {
                 int ij = 2 * wallFhNodes * (wallFw - 1) + 2 * (wallFh + gapFw) + 2 * i;
                 if (i < (0.2 * wallFh))
                 {
-                    wheatFluxij = wheatFluxij + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
                 else
                 {
-                    wheatFluxij = wheatFluxij + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
             }
 
-            double wheatFluxJi = 0E0;
+            double qSlabBottomIn = 0E0;
             for (int j = 0; j < wallFh; j++)
             {
                 int ij = 2 * (wallFh + gapFw) + 2 * j;
                 if (j < (0.2 * wallFh))
                 {
-                    wheatFluxJi = wheatFluxJi + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
                 else
                 {
-                    wheatFluxJi = wheatFluxJi + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
             }
 
-            double wheatFlowin = 0E0;
+            double qSlabBottomOut = 0E0;
             for (int i = 0; i < wallFh; i++)
             {
                 int ij = 2 * i;
                 if (i < (0.8 * wallFh))
                 {
-                    wheatFlowin = wheatFlowin + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
                 else
                 {
-                    wheatFlowin = wheatFlowin + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
             }
 
-            double wheatFluxIn = 0E0;
+            double qSlabTopOut = 0E0;
             for (int i = 0; i < wallFh; i++)
             {
                 int ij = 2 * wallFhNodes * (wallFw - 1) + 2 * i;
                 if (i < (0.8 * wallFh))
                 {
-                    wheatFluxIn = wheatFluxIn + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
                 else
                 {
-                    wheatFluxIn = wheatFluxIn + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
                 }
             }
 
-            double sheatFluxEnd = 0E0;
+            double qSlabEndIn = 0E0;
             for (int i = 0; i < wallFw; i++)
             {
                 int ij = 2 * wallFhNodes - 1 + 2 * wallFhNodes * i;
-                sheatFluxEnd = sheatFluxEnd + theatFlux[ij, 0] * slabTh / wallFw;
+                qSlabEndIn = qSlabEndIn + theatFlux[ij, 0] * slabTh / wallFw;
             }
 
 
             // Wall surface heat fluxes
-            double sheatFluxIn = 0E0;
+            double qUpperWallIn = 0E0;
             for (int i = 0; i < gapFh; i++)
             {
                 int ij = 2 * wallFhNodes * wallFw - 1 + (2 * gapFw - 1) + 2 * gapFw * i;
                 if (i < (0.2 * gapFh))
                 {
-                    sheatFluxIn = sheatFluxIn + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 0.5 * outth / gapFh;
                 }
                 else
                 {
-                    sheatFluxIn = sheatFluxIn + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 1.125 * outth / gapFh;
                 }
             }
 
-            double sheatFluxIn1 = 0E0;
+            double qUpperWallOut = 0E0;
             for (int i = 0; i < gapFh; i++)
             {
                 int ij = 2 * wallFhNodes * wallFw - 1 + 1 + 2 * gapFw * i + 1;
                 if (i < (0.2 * gapFh))
                 {
-                    sheatFluxIn1 = sheatFluxIn1 + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 0.5 * outth / gapFh;
                 }
                 else
                 {
-                    sheatFluxIn1 = sheatFluxIn1 + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 1.125 * outth / gapFh;
                 }
             }
 
-            double sheatFluxOut = 0E0;
+            double qLowerWallIn = 0E0;
             for (int i = 0; i < gapFh; i++)
             {
                 int ij = 2 * wallFhNodes * wallFw + 2 * gapFw * gapFh - 1 + 2 * gapFw - 1 + 2 * gapFw * i;
                 if (i < (0.2 * gapFh))
                 {
-                    sheatFluxOut = sheatFluxOut + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 0.5 * outth / gapFh;
                 }
                 else
                 {
-                    sheatFluxOut = sheatFluxOut + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 1.125 * outth / gapFh;
                 }
             }
 
-            double sheatFluxOut1 = 0E0;
+            double qLowerWallOut = 0E0;
             for (int i = 0; i < gapFh; i++)
             {
                 int ij = 2 * wallFhNodes * wallFw + 2 * gapFw * gapFh + 2 * gapFw * i + 1;
                 if (i < (0.2 * gapFh))
                 {
-                    sheatFluxOut1 = sheatFluxOut1 + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 0.5 * outth / gapFh;
                 }
                 else
                 {
-                    sheatFluxOut1 = sheatFluxOut1 + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 1.125 * outth / gapFh;
                 }
             }
 
-            double sheatFluxOutm = 0E0;
+            double qSlabEndOut = 0E0;
             for (int i = 0; i < wallFw; i++)
             {
                 int ij = 2 * wallFhNodes * i + 1;
-                sheatFluxOutm = sheatFluxOutm + theatFlux[ij, 0] * slabTh / wallFw;
+                qSlabEndOut = qSlabEndOut + theatFlux[ij, 0] * slabTh / wallFw;
             }
 
             // Total heat fluxes
 
-            Qi = Math.Abs(wheatFluxJi) + Math.Abs(wheatFluxij) + Math.Abs(sheatFluxIn) + Math.Abs(sheatFluxOut) + Math.Abs(sheatFluxEnd);
-            Qo = Math.Abs(wheatFlowin) + Math.Abs(wheatFluxIn) + Math.Abs(sheatFluxIn1) + Math.Abs(sheatFluxOut1) + Math.Abs(sheatFluxOutm);
+            Qi = Math.Abs(qSlabBottomIn) + Math.Abs(qSlabTopIn) + Math.Abs(qUpperWallIn) + Math.Abs(qLowerWallIn) + Math.Abs(qSlabEndIn);
+            Qo = Math.Abs(qSlabBottomOut) + Math.Abs(qSlabTopOut) + Math.Abs(qUpperWallOut) + Math.Abs(qLowerWallOut) + Math.Abs(qSlabEndOut);
 
             // Thermal Transmittance
             double timsI = (Qi + Qo) / (2 * (Tin - Tout));
