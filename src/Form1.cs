@@ -43,16 +43,16 @@ namespace psi4
             double h = 8.3;
 
             // Geometry
-            double wallTh = 1.2;
+            double slabLength = 1.2;
             double slabTh = Double.Parse(slabT.Text);
             double floorH = Double.Parse(floorHeight.Text);
             // Wall height modelled above and below the slab, half of the clear height. With the
             // defaults: (3.00 - 0.20) / 2 = 1.4 m.
-            double outth = (Double.Parse(floorHeight.Text) - slabTh) / 2;
-            double halfGapTh = 0.2;
+            double wallH = (floorH - slabTh) / 2;
+            double wallTh = 0.2;
 
             // Thermal conductivity
-            double kEffective = (halfGapTh / Double.Parse(effectiveR.Text)) * 5.678;
+            double kEffective = (wallTh / Double.Parse(effectiveR.Text)) * 5.678;
             double kConvectional = 2.3;
             // Same conversion, but the break is treated as 0.1 m thick. With the default R 3: 0.1
             // * 5.678 / 3 ≈ 0.189 W/mK.
@@ -92,35 +92,35 @@ namespace psi4
                 {
                     // The first 80% of columns use a step of 1.125 units and the last 20% use 0.5
                     // units, so the mesh gets finer near the wall. 0.8 * 1.125 + 0.2 * 0.5 = 1, so
-                    // each side spans exactly (wallTh - halfGapTh) / 2 = 0.5 m. The wall face then
+                    // each side spans exactly (slabLength - wallTh) / 2 = 0.5 m. The wall face then
                     // falls on the same x as the wall-block nodes.
                     if (col <= 0.8 * wallFh)
                     {
-                        tNode[nodeCount, 0] = 1.125 * col * (wallTh - halfGapTh) / 2 / wallFh;
+                        tNode[nodeCount, 0] = 1.125 * col * (slabLength - wallTh) / 2 / wallFh;
                         tNode[nodeCount, 1] = row * slabTh / wallFw;
                         nodeCount++;
                     }
                     if (col > 0.8 * wallFh && col <= wallFh)
                     {
-                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 0.5 * (slabLength - wallTh) / 2 / wallFh;
                         tNode[nodeCount, 1] = row * slabTh / wallFw;
                         nodeCount++;
                     }
                     if (col > wallFh && col <= wallFh + gapFw)
                     {
-                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + halfGapTh / gapFw;
+                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + wallTh / gapFw;
                         tNode[nodeCount, 1] = row * slabTh / wallFw;
                         nodeCount++;
                     }
                     if (col > wallFh + gapFw && col <= 1.2 * wallFh + gapFw)
                     {
-                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 0.5 * (slabLength - wallTh) / 2 / wallFh;
                         tNode[nodeCount, 1] = row * slabTh / wallFw;
                         nodeCount++;
                     }
                     if (col > 1.2 * wallFh + gapFw)
                     {
-                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                        tNode[nodeCount, 0] = tNode[nodeCount - 1, 0] + 1.125 * (slabLength - wallTh) / 2 / wallFh;
                         tNode[nodeCount, 1] = row * slabTh / wallFw;
                         nodeCount++;
                     }
@@ -134,17 +134,17 @@ namespace psi4
                 {
                     // The vertical step is 0.5 units for the first 20% of rows and 1.125 units
                     // after that, finer near the slab. 0.2 * 0.5 + 0.8 * 1.125 = 1, so the block
-                    // spans exactly outth.
+                    // spans exactly wallH.
                     if (row <= 0.2 * gapFh)
                     {
-                        tNode[nodeCount, 0] = (wallTh - halfGapTh) / 2 + col * halfGapTh / gapFw;
-                        tNode[nodeCount, 1] = slabTh + 0.5 * row * outth / gapFh;
+                        tNode[nodeCount, 0] = (slabLength - wallTh) / 2 + col * wallTh / gapFw;
+                        tNode[nodeCount, 1] = slabTh + 0.5 * row * wallH / gapFh;
                         nodeCount++;
                     }
                     else
                     {
-                        tNode[nodeCount, 0] = (wallTh - halfGapTh) / 2 + col * halfGapTh / gapFw;
-                        tNode[nodeCount, 1] = slabTh + 0.5 * (0.2 * gapFh) * outth / gapFh + 1.125 * (row - 0.2 * gapFh) * outth / gapFh;
+                        tNode[nodeCount, 0] = (slabLength - wallTh) / 2 + col * wallTh / gapFw;
+                        tNode[nodeCount, 1] = slabTh + 0.5 * (0.2 * gapFh) * wallH / gapFh + 1.125 * (row - 0.2 * gapFh) * wallH / gapFh;
                         nodeCount++;
                     }
                 }
@@ -157,14 +157,14 @@ namespace psi4
                 {
                     if (row <= 0.2 * gapFh)
                     {
-                        tNode[nodeCount, 0] = (wallTh - halfGapTh) / 2 + col * halfGapTh / gapFw;
-                        tNode[nodeCount, 1] = -0.5 * row * outth / gapFh;
+                        tNode[nodeCount, 0] = (slabLength - wallTh) / 2 + col * wallTh / gapFw;
+                        tNode[nodeCount, 1] = -0.5 * row * wallH / gapFh;
                         nodeCount++;
                     }
                     else
                     {
-                        tNode[nodeCount, 0] = (wallTh - halfGapTh) / 2 + col * halfGapTh / gapFw;
-                        tNode[nodeCount, 1] = -0.5 * (0.2 * gapFh) * outth / gapFh - 1.125 * (row - 0.2 * gapFh) * outth / gapFh;
+                        tNode[nodeCount, 0] = (slabLength - wallTh) / 2 + col * wallTh / gapFw;
+                        tNode[nodeCount, 1] = -0.5 * (0.2 * gapFh) * wallH / gapFh - 1.125 * (row - 0.2 * gapFh) * wallH / gapFh;
                         nodeCount++;
                     }
                 }
@@ -642,11 +642,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * (wallFw - 1) + 2 * (wallFh + gapFw) + 2 * i;
                 if (i < (0.2 * wallFh))
                 {
-                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 0.5 * (slabLength - wallTh) / 2 / wallFh;
                 }
                 else
                 {
-                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopIn = qSlabTopIn + theatFlux[ij, 1] * 1.125 * (slabLength - wallTh) / 2 / wallFh;
                 }
             }
 
@@ -656,11 +656,11 @@ namespace psi4
                 int ij = 2 * (wallFh + gapFw) + 2 * j;
                 if (j < (0.2 * wallFh))
                 {
-                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 0.5 * (slabLength - wallTh) / 2 / wallFh;
                 }
                 else
                 {
-                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomIn = qSlabBottomIn + theatFlux[ij, 1] * 1.125 * (slabLength - wallTh) / 2 / wallFh;
                 }
             }
 
@@ -670,11 +670,11 @@ namespace psi4
                 int ij = 2 * i;
                 if (i < (0.8 * wallFh))
                 {
-                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 1.125 * (slabLength - wallTh) / 2 / wallFh;
                 }
                 else
                 {
-                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabBottomOut = qSlabBottomOut + theatFlux[ij, 1] * 0.5 * (slabLength - wallTh) / 2 / wallFh;
                 }
             }
 
@@ -684,11 +684,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * (wallFw - 1) + 2 * i;
                 if (i < (0.8 * wallFh))
                 {
-                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 1.125 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 1.125 * (slabLength - wallTh) / 2 / wallFh;
                 }
                 else
                 {
-                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 0.5 * (wallTh - halfGapTh) / 2 / wallFh;
+                    qSlabTopOut = qSlabTopOut + theatFlux[ij, 1] * 0.5 * (slabLength - wallTh) / 2 / wallFh;
                 }
             }
 
@@ -707,11 +707,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * wallFw - 1 + (2 * gapFw - 1) + 2 * gapFw * i;
                 if (i < (0.2 * gapFh))
                 {
-                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 0.5 * wallH / gapFh;
                 }
                 else
                 {
-                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qUpperWallIn = qUpperWallIn + theatFlux[ij, 0] * 1.125 * wallH / gapFh;
                 }
             }
 
@@ -721,11 +721,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * wallFw - 1 + 1 + 2 * gapFw * i + 1;
                 if (i < (0.2 * gapFh))
                 {
-                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 0.5 * wallH / gapFh;
                 }
                 else
                 {
-                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qUpperWallOut = qUpperWallOut + theatFlux[ij, 0] * 1.125 * wallH / gapFh;
                 }
             }
 
@@ -735,11 +735,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * wallFw + 2 * gapFw * gapFh - 1 + 2 * gapFw - 1 + 2 * gapFw * i;
                 if (i < (0.2 * gapFh))
                 {
-                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 0.5 * wallH / gapFh;
                 }
                 else
                 {
-                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qLowerWallIn = qLowerWallIn + theatFlux[ij, 0] * 1.125 * wallH / gapFh;
                 }
             }
 
@@ -749,11 +749,11 @@ namespace psi4
                 int ij = 2 * wallFhNodes * wallFw + 2 * gapFw * gapFh + 2 * gapFw * i + 1;
                 if (i < (0.2 * gapFh))
                 {
-                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 0.5 * outth / gapFh;
+                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 0.5 * wallH / gapFh;
                 }
                 else
                 {
-                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 1.125 * outth / gapFh;
+                    qLowerWallOut = qLowerWallOut + theatFlux[ij, 0] * 1.125 * wallH / gapFh;
                 }
             }
 
@@ -773,13 +773,13 @@ namespace psi4
             double timsI = (Qi + Qo) / (2 * (Tin - Tout));
 
             // Clear wall U-value
-            double linearHlost = 1 / (1 / h + halfGapTh / kEffective + 1 / hi);
+            double linearHlost = 1 / (1 / h + wallTh / kEffective + 1 / hi);
 
             // Calc delta Psi
             this.psi = timsI - linearHlost * floorH;
 
             // Calc average u
-            this.avgU = kEffective / halfGapTh + this.psi / floorH;
+            this.avgU = kEffective / wallTh + this.psi / floorH;
         }
 
 
