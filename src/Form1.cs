@@ -53,7 +53,7 @@ namespace psi4
 
             // Thermal conductivity
             double kEffective = (wallTh / Double.Parse(effectiveR.Text)) * 5.678;
-            double kConvectional = 2.3;
+            double kConventional = 2.3;
             // Same conversion, but the break is treated as 0.1 m thick. With the default R 3: 0.1
             // * 5.678 / 3 ≈ 0.189 W/mK.
             double kTB = (0.1 / Double.Parse(tbR.Text)) * 5.678;
@@ -382,7 +382,7 @@ namespace psi4
             {
                 if (el < wallFhNodes * wallFw * 2)
                 {
-                    tcond[el] = kConvectional;
+                    tcond[el] = kConventional;
                 }
                 else
                 {
@@ -419,23 +419,22 @@ namespace psi4
 
                 // defining the area of the triangular element
                 double area, x21, x13, x32, y23, y31, y12, tareaVec;
-                // The names do not match the differences they hold. The trailing comments give the
-                // actual coordinates. tareaVec is twice the signed area, so the tgrad rows
-                // are the shape-function gradients d/dx and d/dy.
-                x21 = tNode[xo, 0] - tNode[xn, 0]; // x3 - x2
+                // tareaVec is twice the signed area, so the tgrad rows are the shape-function
+                // gradients d/dx and d/dy.
+                x32 = tNode[xo, 0] - tNode[xn, 0]; // x3 - x2
                 x13 = tNode[xm, 0] - tNode[xo, 0]; // x1 - x3
-                x32 = tNode[xn, 0] - tNode[xm, 0]; // x2 - x1
+                x21 = tNode[xn, 0] - tNode[xm, 0]; // x2 - x1
                 y23 = tNode[xn, 1] - tNode[xo, 1]; // y2 - y3
                 y31 = tNode[xo, 1] - tNode[xm, 1]; // y3 - y1
                 y12 = tNode[xm, 1] - tNode[xn, 1]; // y1 - y2
-                tareaVec = x13 * y23 - x21 * y31;
+                tareaVec = x13 * y23 - x32 * y31;
                 area = 0.5 * Math.Abs(tareaVec);
                 tgrad[0, 0] = y23 / tareaVec;
                 tgrad[0, 1] = y31 / tareaVec;
                 tgrad[0, 2] = y12 / tareaVec;
-                tgrad[1, 0] = x21 / tareaVec;
+                tgrad[1, 0] = x32 / tareaVec;
                 tgrad[1, 1] = x13 / tareaVec;
-                tgrad[1, 2] = x32 / tareaVec;
+                tgrad[1, 2] = x21 / tareaVec;
 
                 // evaluating the element stiffness into the upper triangle
                 for (int j = 0; j < 3; j++)
@@ -485,14 +484,14 @@ namespace psi4
 
 
             // removing the equations of merged nodes
-            int[] telms = new int[2 * (gapFw + 1)];
-            int nEqns = 0;
+            int[] removedEqns = new int[2 * (gapFw + 1)];
+            int nRemoved = 0;
 
             for (int eq = 0; eq < NteNodes; eq++)
             {
                 if (tkGlob[eq, eq] == 0)
                 {
-                    telms[nEqns] = eq;
+                    removedEqns[nRemoved] = eq;
                     int i;
                     for (i = eq + 1; i < NteNodes; i++)
                     {
@@ -509,7 +508,7 @@ namespace psi4
                         loads[i - 1] = loads[i];
                     }
                     eq--;
-                    nEqns++;
+                    nRemoved++;
                 }
             }
 
@@ -555,13 +554,13 @@ namespace psi4
             tTemp[NteNodes - 1] = loads[NteNodes - 1] / tkGlob[NteNodes - 1, NteNodes - 1];
             for (int row = NteNodes - 2; row >= 0; row--)
             {
-                double sumT5 = 0;
+                double sumKT = 0;
                 for (int col = row + 1; col < NteNodes; col++)
                 {
-                    sumT5 = sumT5 + tkGlob[row, col] * tTemp[col];
+                    sumKT = sumKT + tkGlob[row, col] * tTemp[col];
                 }
 
-                tTemp[row] = (loads[row] - sumT5) / tkGlob[row, row];
+                tTemp[row] = (loads[row] - sumKT) / tkGlob[row, row];
             }
 
             // shifting the lower wall temperatures back to their node numbers
@@ -606,31 +605,29 @@ namespace psi4
                 int m = telem[ni, 1];
                 int o = telem[ni, 2];
 
-                double x21 = tNode[o, 0] - tNode[m, 0];
+                double x32 = tNode[o, 0] - tNode[m, 0];
                 double x13 = tNode[n, 0] - tNode[o, 0];
-                double x32 = tNode[m, 0] - tNode[n, 0];
+                double x21 = tNode[m, 0] - tNode[n, 0];
                 double y23 = tNode[m, 1] - tNode[o, 1];
                 double y31 = tNode[o, 1] - tNode[n, 1];
                 double y12 = tNode[n, 1] - tNode[m, 1];
-                double tareaVec = x13 * y23 - x21 * y31;
+                double tareaVec = x13 * y23 - x32 * y31;
 
                 tgrad[0, 0] = y23 / tareaVec;
                 tgrad[0, 1] = y31 / tareaVec;
                 tgrad[0, 2] = y12 / tareaVec;
-                tgrad[1, 0] = x21 / tareaVec;
+                tgrad[1, 0] = x32 / tareaVec;
                 tgrad[1, 1] = x13 / tareaVec;
-                tgrad[1, 2] = x32 / tareaVec;
+                tgrad[1, 2] = x21 / tareaVec;
 
-                double fta = 0E0;
-                fta = tgrad[0, 0] * tTemp[n] + tgrad[0, 1] * tTemp[m] + tgrad[0, 2] * tTemp[o];
-                fta = -fta * tcond[ni];
+                double qx = tgrad[0, 0] * tTemp[n] + tgrad[0, 1] * tTemp[m] + tgrad[0, 2] * tTemp[o];
+                qx = -qx * tcond[ni];
 
-                double fst = 0E0;
-                fst = tgrad[1, 0] * tTemp[n] + tgrad[1, 1] * tTemp[m] + tgrad[1, 2] * tTemp[o];
-                fst = -fst * tcond[ni];
+                double qy = tgrad[1, 0] * tTemp[n] + tgrad[1, 1] * tTemp[m] + tgrad[1, 2] * tTemp[o];
+                qy = -qy * tcond[ni];
 
-                theatFlux[ni, 0] = fta; // flux x
-                theatFlux[ni, 1] = fst; // flux y
+                theatFlux[ni, 0] = qx; // flux x
+                theatFlux[ni, 1] = qy; // flux y
 
                 ni++;
             }
@@ -770,13 +767,13 @@ namespace psi4
             Qo = Math.Abs(qSlabBottomOut) + Math.Abs(qSlabTopOut) + Math.Abs(qUpperWallOut) + Math.Abs(qLowerWallOut) + Math.Abs(qSlabEndOut);
 
             // Thermal Transmittance
-            double timsI = (Qi + Qo) / (2 * (Tin - Tout));
+            double transmittance = (Qi + Qo) / (2 * (Tin - Tout));
 
             // Clear wall U-value
-            double linearHlost = 1 / (1 / h + wallTh / kEffective + 1 / hi);
+            double wallU = 1 / (1 / h + wallTh / kEffective + 1 / hi);
 
             // Calc delta Psi
-            this.psi = timsI - linearHlost * floorH;
+            this.psi = transmittance - wallU * floorH;
 
             // Calc average u
             this.avgU = kEffective / wallTh + this.psi / floorH;
