@@ -268,23 +268,18 @@ namespace psi4
             int xRBalTL = 0;
             int xRBalBL = wallFh;
             int xRBalBR = wallFh + gapFw;
-            int xRBalTR = wallFhNodes;
 
             int yRBalBL = wallFw * (wallFhNodes + 1);
             int yRupFwBL = yRBalBL + wallFh;
             int yRupFwBR = yRupFwBL + gapFw;
 
-            int xRCenBR = (wallFhNodes + 1) * (wallFw + 1) - 1;
-            int xRCenBL = xRCenBR + gapFw + 1 + 1;
-            int xRCenTL = xRCenBL + gapFw;
+            int xRUpBR = (wallFhNodes + 1) * (wallFw + 1) - 1;
+            int xRUpBL = xRUpBR + gapFw + 1 + 1;
+            int xRUpTL = xRUpBL + gapFw;
 
-            int xRCenTR = (wallFhNodes + 1) * (wallFw + 1) + (gapFw + 1) * (gapFh + 1) - 1;
-            int xRcenBL = xRCenTR - gapFw;
-            int xRcenTL = xRCenTR + gapFw + 1 + 1;
-            int xRcenBR = xRcenTL + gapFw;
-
-            int xRslabBR = (wallFhNodes + 1) * (wallFw + 1) + 2 * (gapFw + 1) * (gapFh + 1) - 1;
-            int xRslabBL = xRslabBR - gapFw;
+            int xRUpTR = (wallFhNodes + 1) * (wallFw + 1) + (gapFw + 1) * (gapFh + 1) - 1;
+            int xRLowTL = xRUpTR + gapFw + 1 + 1;
+            int xRLowBR = xRLowTL + gapFw;
 
             // Number of boundary line elements
             int NteELems = 4 * wallFh + 4 * gapFh;
@@ -323,44 +318,44 @@ namespace psi4
                 if (i == 0)
                 {
                     tline[i + (4 * wallFh), 0] = yRupFwBR;
-                    tline[i + (4 * wallFh), 1] = xRCenTL;
+                    tline[i + (4 * wallFh), 1] = xRUpTL;
                     tfilm[i + (4 * wallFh)] = hi;
                     tamb[i + (4 * wallFh)] = Tin;
 
                     tline[i + gapFh + (4 * wallFh), 0] = yRupFwBL;
-                    tline[i + gapFh + (4 * wallFh), 1] = xRCenBL;
+                    tline[i + gapFh + (4 * wallFh), 1] = xRUpBL;
                     tfilm[i + gapFh + (4 * wallFh)] = h;
                     tamb[i + gapFh + (4 * wallFh)] = Tout;
 
                     tline[i + (2 * gapFh) + (4 * wallFh), 0] = xRBalBR;
-                    tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRcenBR;
+                    tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRLowBR;
                     tfilm[i + (2 * gapFh) + (4 * wallFh)] = hi;
                     tamb[i + (2 * gapFh) + (4 * wallFh)] = Tin;
 
                     tline[i + (3 * gapFh) + (4 * wallFh), 0] = xRBalBL;
-                    tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRcenTL;
+                    tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRLowTL;
                     tfilm[i + (3 * gapFh) + (4 * wallFh)] = h;
                     tamb[i + (3 * gapFh) + (4 * wallFh)] = Tout;
                 }
                 else
                 {
-                    tline[i + (4 * wallFh), 0] = xRCenTL + ((i - 1) * (gapFw + 1));
-                    tline[i + (4 * wallFh), 1] = xRCenTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
+                    tline[i + (4 * wallFh), 0] = xRUpTL + ((i - 1) * (gapFw + 1));
+                    tline[i + (4 * wallFh), 1] = xRUpTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
                     tfilm[i + (4 * wallFh)] = hi;
                     tamb[i + (4 * wallFh)] = Tin;
 
-                    tline[i + gapFh + (4 * wallFh), 0] = xRCenBL + ((i - 1) * (gapFw + 1));
-                    tline[i + gapFh + (4 * wallFh), 1] = xRCenBL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
+                    tline[i + gapFh + (4 * wallFh), 0] = xRUpBL + ((i - 1) * (gapFw + 1));
+                    tline[i + gapFh + (4 * wallFh), 1] = xRUpBL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
                     tfilm[i + gapFh + (4 * wallFh)] = h;
                     tamb[i + gapFh + (4 * wallFh)] = Tout;
 
-                    tline[i + (2 * gapFh) + (4 * wallFh), 0] = xRcenBR + ((i - 1) * (gapFw + 1));
-                    tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRcenBR + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
+                    tline[i + (2 * gapFh) + (4 * wallFh), 0] = xRLowBR + ((i - 1) * (gapFw + 1));
+                    tline[i + (2 * gapFh) + (4 * wallFh), 1] = xRLowBR + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
                     tfilm[i + (2 * gapFh) + (4 * wallFh)] = hi;
                     tamb[i + (2 * gapFh) + (4 * wallFh)] = Tin;
 
-                    tline[i + (3 * gapFh) + (4 * wallFh), 0] = xRcenTL + ((i - 1) * (gapFw + 1));
-                    tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRcenTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
+                    tline[i + (3 * gapFh) + (4 * wallFh), 0] = xRLowTL + ((i - 1) * (gapFw + 1));
+                    tline[i + (3 * gapFh) + (4 * wallFh), 1] = xRLowTL + ((i - 1) * (gapFw + 1)) + (gapFw + 1);
                     tfilm[i + (3 * gapFh) + (4 * wallFh)] = h;
                     tamb[i + (3 * gapFh) + (4 * wallFh)] = Tout;
                 }
@@ -564,13 +559,13 @@ namespace psi4
             }
 
             // shifting the lower wall temperatures back to their node numbers
-            for (int nt = nTot - 1; nt >= xRcenTL; nt--)
+            for (int nt = nTot - 1; nt >= xRLowTL; nt--)
             {
                 tTemp[nt] = tTemp[nt - 2 * (gapFw + 1)];
             }
 
             // shifting the upper wall temperatures back to their node numbers
-            for (int nt = xRCenTR; nt >= xRCenBL; nt--)
+            for (int nt = xRUpTR; nt >= xRUpBL; nt--)
             {
                 tTemp[nt] = tTemp[nt - (gapFw + 1)];
             }
