@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -456,9 +455,8 @@ namespace psi4
                 int i = 0;
                 while (i < NteELems)
                 {
-                    int rn, rm;
-                    rn = tline[i, 0];
-                    rm = tline[i, 1];
+                    int rn = tline[i, 0];
+                    int rm = tline[i, 1];
                     double distmn = Math.Sqrt((tNode[rn, 0] - tNode[rm, 0]) * (tNode[rn, 0] - tNode[rm, 0]) + (tNode[rn, 1] - tNode[rm, 1]) * (tNode[rn, 1] - tNode[rm, 1]));
                     loads[rn] = (loads[rn] + distmn * tfilm[i] * tamb[i] / 2E0);
                     loads[rm] = (loads[rm] + distmn * tfilm[i] * tamb[i] / 2E0);
@@ -467,8 +465,7 @@ namespace psi4
 
                     if (rn >= rm)
                     {
-                        int ia;
-                        ia = rn;
+                        int ia = rn;
                         rn = rm;
                         rm = ia;
                     }
@@ -487,16 +484,13 @@ namespace psi4
                 if (tkGlob[eq, eq] == 0)
                 {
                     removedEqns[nRemoved] = eq;
-                    int i;
-                    for (i = eq + 1; i < NteNodes; i++)
+                    for (int i = eq + 1; i < NteNodes; i++)
                     {
-                        int col;
-                        for (col = 0; col < NteNodes; col++)
+                        for (int col = 0; col < NteNodes; col++)
                         {
                             tkGlob[i - 1, col] = tkGlob[i, col];
                         }
-                        int row;
-                        for (row = 0; row < NteNodes; row++)
+                        for (int row = 0; row < NteNodes; row++)
                         {
                             tkGlob[row, i - 1] = tkGlob[row, i];
                         }
@@ -574,8 +568,7 @@ namespace psi4
             int kn = 0;
             while (kn < NteNodes + 2 * (gapFw + 1))
             {
-                int d;
-                for (d = 0; d < 100; d++)
+                for (int d = 0; d < 100; d++)
                 {
                     if (kn != 0)
                     {
@@ -786,7 +779,7 @@ namespace psi4
            
             try
             {
-                if ((conventional.Checked || broken.Checked))
+                if (conventional.Checked || broken.Checked)
                 {
                     // Conventional Analysis
                     if (conventional.Checked)
